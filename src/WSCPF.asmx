@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="WSCPF.asmx.cs" Class="Zalnovio.WSCPF" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="WSnome.asmx.cs" Class="Zalnovio.WSnome" %>
