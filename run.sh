@@ -14,6 +14,7 @@ sql() { runuser -u postgres -- psql -qtAc "$1"; }
 export PGPASSWORD=zalnovio
 db="psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U zalnovio zalnovio"
 [ "$($db -tAc "SELECT to_regclass('\"Cadastro\"')")" ] || $db -f src/App_Data/Zalnovio.sql
+[ -f src/App_Data/aspnetdb.sqlite ] || sqlite3 src/App_Data/aspnetdb.sqlite < src/App_Data/aspnetdb.sql
 dotnet build src/Zalnovio.csproj
 trap 'kill $fcgi $web 2>/dev/null' EXIT
 fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 & fcgi=$!

@@ -1,0 +1,22 @@
+CREATE TABLE Users (
+    pId CHAR(36) PRIMARY KEY,
+    Username VARCHAR(255) NOT NULL,
+    ApplicationName VARCHAR(255) NOT NULL,
+    Email VARCHAR(128),
+    Comment VARCHAR(128),
+    Password VARCHAR(255) NOT NULL,
+    PasswordQuestion VARCHAR(255),
+    PasswordAnswer VARCHAR(255),
+    IsApproved BIT,
+    LastActivityDate DATETIME,
+    LastLoginDate DATETIME,
+    LastPasswordChangedDate DATETIME,
+    CreationDate DATETIME,
+    IsOnLine BIT,
+    IsLockedOut BIT,
+    LastLockedOutDate DATETIME,
+    FailedPasswordAttemptCount INT,
+    FailedPasswordAttemptWindowStart DATETIME,
+    FailedPasswordAnswerAttemptCount INT,
+    FailedPasswordAnswerAttemptWindowStart DATETIME
+);
