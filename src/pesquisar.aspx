@@ -9,4 +9,5 @@
     <ajaxToolkit:AutoCompleteExtender ID="txtcpf_AutoCompleteExtender" runat="server" TargetControlID="txtcpf" ServicePath="WSCPF.asmx" ServiceMethod="Retornacpf" />
     <ajaxToolkit:FilteredTextBoxExtender ID="txtcpf_FilteredTextBoxExtender" runat="server" TargetControlID="txtcpf" FilterType="Numbers" />
     <asp:Button ID="Button1" runat="server" Text="Pesquisar" OnClick="Button1_Click" />
+    <asp:Label ID="lblmsg" runat="server" EnableViewState="false" />
 </asp:Content>

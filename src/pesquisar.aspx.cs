@@ -49,7 +49,12 @@ namespace Zalnovio
             {
                 var cres = (from c in ctx.Cadastro
                             where c.nome == txtnome.Text.Trim()
-                            select new { Id = c.Id }).First();
+                            select new { Id = c.Id }).FirstOrDefault();
+                if (cres == null)
+                {
+                    lblmsg.Text = "<B style='color:Red;'>Nome ou CPF não encontrado.</B>";
+                    return;
+                }
 
                 int cod = cres.Id;
                 Response.Redirect("~/ent.aspx?Id=" + cod);  
@@ -58,7 +63,12 @@ namespace Zalnovio
             {
                 var cres = (from c in ctx.Cadastro
                             where c.cpf == txtcpf.Text.Trim()
-                            select new { Id = c.Id }).First();
+                            select new { Id = c.Id }).FirstOrDefault();
+                if (cres == null)
+                {
+                    lblmsg.Text = "<B style='color:Red;'>Nome ou CPF não encontrado.</B>";
+                    return;
+                }
 
                 int cod = cres.Id;
                 Response.Redirect("~/ent.aspx?Id=" + cod);  

@@ -16,6 +16,8 @@ namespace Zalnovio
 
         protected global::System.Web.UI.WebControls.Button Button1;
 
+        protected global::System.Web.UI.WebControls.Label lblmsg;
+
         protected global::System.Web.UI.ScriptManager ScriptManager1;
     }
 }

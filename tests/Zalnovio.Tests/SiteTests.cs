@@ -116,6 +116,7 @@ namespace Zalnovio.Tests
         public async Task Pesquisar_FindsByExactName_OrAfterTickingTheBox_ByCpf()
         {
             var page = await Open("pesquisar.aspx");
+            Assert.Contains("Nome ou CPF não encontrado.", (await Post(page, "txtnome", "Ana", "Button1", "Pesquisar")).Html);
             Assert.Equal("/ent.aspx?Id=1", (await Post(page, "txtnome", "Ana Souza", "Button1", "Pesquisar")).Url);
             page = await Post(page, "cckcpf", "on", "__EVENTTARGET", "ctl00$MainContent$cckcpf");
             Assert.DoesNotContain("txtnome\"", page.Html);
