@@ -20,16 +20,21 @@ namespace Zalnovio
         private ZalnovioContainer ctx = new ZalnovioContainer();
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Request.Params == null || string.IsNullOrEmpty(Request.QueryString["Id"]))
+            int cod;
+            if (Request.Params == null || !int.TryParse(Request.QueryString["Id"], out cod))
             {
                 Response.Redirect("~/pesquisar.aspx");
             }
             else
             {
-                int cod = int.Parse(Request.Params[0]);
                 var cres = (from c in ctx.Cadastro
                             where c.Id == cod
-                            select c).First();
+                            select c).FirstOrDefault();
+                if (cres == null)
+                {
+                    Response.Redirect("~/pesquisar.aspx");
+                    return;
+                }
 
                 lblnome.Text = cres.nome;
                 lblcpf.Text = cres.cpf;
@@ -40,7 +45,7 @@ namespace Zalnovio
 
         protected void btnentregar_Click1(object sender, EventArgs e)
         {
-            int cod = int.Parse(Request.Params[0]);
+            int cod = int.Parse(Request.QueryString["Id"]);
             Cadastro cadastro = (from c in ctx.Cadastro where c.Id == cod select c).First();
                         cadastro.dt = DateTime.Now;
                         cadastro.EMAIL = txtemail.Text.Trim().ToLower();
