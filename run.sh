@@ -7,6 +7,8 @@ dpkg -s mono-complete mono-fastcgi-server4 nginx-light postgresql sqlite3 >/dev/
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete mono-fastcgi-server4 nginx-light postgresql sqlite3
 }
+# A socket lock left when no server answers (a killed postmaster) would stop the start.
+pg_isready -q || rm -f /var/run/postgresql/.s.PGSQL.*.lock
 service postgresql start
 sql() { runuser -u postgres -- psql -qtAc "$1"; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'zalnovio'")" ] || sql "CREATE ROLE zalnovio LOGIN PASSWORD 'zalnovio'"
