@@ -1,4 +1,3 @@
-using System.Linq;
 using System;
 using System.Data.Common;
 using System.Data.Objects.DataClasses;
