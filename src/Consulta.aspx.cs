@@ -30,12 +30,12 @@ namespace Zalnovio
                 lblmsg.Text = "";
                 using (ZalnovioContainer _DbZalnovio = new ZalnovioContainer())
                 {
-                    var qrytel = (from reg in _DbZalnovio.Cadastro
-                                  where reg.cpf.StartsWith(txtpesquisar.Text.Trim()) || reg.nome.StartsWith(txtpesquisar.Text.Trim())
-                                  orderby reg.nome
-                                  select new { CPF = reg.cpf, NOME = reg.nome, TAMANHO = reg.tamanho, PADRINHO = reg.padrinho, ENTREGA = reg.dt, USUÁRIO = reg.usuario,CELULAR = reg.CELULAR }).Take(20);
+                    var qrycadastro = (from reg in _DbZalnovio.Cadastro
+                                       where reg.cpf.StartsWith(txtpesquisar.Text.Trim()) || reg.nome.StartsWith(txtpesquisar.Text.Trim())
+                                       orderby reg.nome
+                                       select new { CPF = reg.cpf, NOME = reg.nome, TAMANHO = reg.tamanho, PADRINHO = reg.padrinho, ENTREGA = reg.dt, USUÁRIO = reg.usuario,CELULAR = reg.CELULAR }).Take(20);
 
-                    GridDados.DataSource = qrytel;
+                    GridDados.DataSource = qrycadastro;
                     GridDados.DataBind();
                 }
             }

@@ -30,12 +30,12 @@ namespace Zalnovio
             using (ZalnovioContainer _DbZalnovio = new ZalnovioContainer())
             {
 
-                var qrycemi = (from reg in _DbZalnovio.Cadastro
-                               where reg.cpf.StartsWith(prefixText) && reg.dt == null
+                var qrycpf = (from reg in _DbZalnovio.Cadastro
+                              where reg.cpf.StartsWith(prefixText) && reg.dt == null
 
-                               select reg.cpf).Distinct().Take(count);
+                              select reg.cpf).Distinct().Take(count);
 
-                return qrycemi.ToArray();
+                return qrycpf.ToArray();
             }
         }
     }

@@ -31,12 +31,12 @@ namespace Zalnovio
             using (ZalnovioContainer _DbZalnovio = new ZalnovioContainer())
             {
 
-                var qrycemi = (from reg in _DbZalnovio.Cadastro
+                var qrynome = (from reg in _DbZalnovio.Cadastro
                                where reg.nome.StartsWith(prefixText) && reg.dt == null
 
                                select reg.nome).Distinct().Take(count);
 
-                return qrycemi.ToArray();
+                return qrynome.ToArray();
             }
         }
 
