@@ -55,8 +55,7 @@ namespace Zalnovio
                     return;
                 }
 
-                int cod = cres.Id;
-                Response.Redirect("~/ent.aspx?Id=" + cod);  
+                Response.Redirect("~/ent.aspx?Id=" + cres.Id);  
             }
                 else 
             {
@@ -69,8 +68,7 @@ namespace Zalnovio
                     return;
                 }
 
-                int cod = cres.Id;
-                Response.Redirect("~/ent.aspx?Id=" + cod);  
+                Response.Redirect("~/ent.aspx?Id=" + cres.Id);  
 
             }
 
